@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -47,7 +48,7 @@ namespace TACInstaller {
             }
             else {
                 tacData.WriteLog("No Updates, let's rock");
-                tacData.Tribes2Folder = tacData.TACFolder + @"..\";
+                tacData.Tribes2Folder = tacData.TACFolder + ".." + Path.DirectorySeparatorChar;
                 tacData.StartGame();
             }
         }

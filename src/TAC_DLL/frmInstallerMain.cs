@@ -32,7 +32,7 @@ namespace TACInstaller {
             }
             if (txtTribes2FilePath.Text.Length > 0) {
                 tacData.Tribes2Folder = txtTribes2FilePath.Text;
-                tacData.TACFolder = tacData.Tribes2Folder + @"tac\";
+                tacData.TACFolder = tacData.Tribes2Folder + "tac" + Path.DirectorySeparatorChar;
                 ArrayList includes = tacData.installIncludes;
                 if (chkFinalMapPack.Checked) includes.Add("FinalMapPack");
                 if (chkExtraSkins.Checked) includes.Add("Skins");
@@ -55,7 +55,7 @@ namespace TACInstaller {
                 else if (MessageBox.Show(this, "The Tribes 2 executable was not located in the provided path\r\nContinue with the provided path?","Tribes 2 Path", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     txtTribes2FilePath.Text = temppath;
                 tacData.Tribes2Folder = txtTribes2FilePath.Text;
-                tacData.TACFolder = tacData.Tribes2Folder + @"tac\";
+                tacData.TACFolder = tacData.Tribes2Folder + "tac" + Path.DirectorySeparatorChar;
                 if (tacData.CheckLocalTACVersion() != default(DateTime)) rdoUpdate.Enabled = true;
                 else {
                     rdoUpdate.Enabled = false;

@@ -16,13 +16,13 @@ namespace TACInstaller {
             get {
                 if (_TACFolder == null || _TACFolder.Length == 0) {
                     string path = Path.GetDirectoryName(Application.ExecutablePath);
-                    if (!path.EndsWith("\\")) { path += "\\"; }
+                    if (!path.EndsWith(Path.DirectorySeparatorChar.ToString())) { path += Path.DirectorySeparatorChar; }
                     return path;
                 }
                 else return _TACFolder;
             }
             set {
-                if (!value.EndsWith("\\")) value += "\\";
+                if (!value.EndsWith(Path.DirectorySeparatorChar.ToString())) value += Path.DirectorySeparatorChar;
                 _TACFolder = value;
             }
         }
@@ -33,12 +33,13 @@ namespace TACInstaller {
                 return _Tribes2Folder; 
             }
             set { 
-                if (!value.EndsWith("\\")) value += "\\";
+                if (!value.EndsWith(Path.DirectorySeparatorChar.ToString())) value += Path.DirectorySeparatorChar;
                 _Tribes2Folder = value;
             }
         }
-        public static string modFilesBaseURL = "http://www.downloads.example/modFiles";
-        public static string optionalFilesBaseURL = "http://www.downloads.example/optionalFiles";
+        private static string downloadsURL = Environment.GetEnvironmentVariable("TAC_DOWNLOADS_URL") ?? "http://www.downloads.example";
+        public static string modFilesBaseURL = downloadsURL + "/modFiles";
+        public static string optionalFilesBaseURL = downloadsURL + "/optionalFiles";
         public static string tempFolder = Path.GetTempPath() + "tac\\";
         public static ArrayList installIncludes = new ArrayList();
         public static DateTime OnlineVersion;

@@ -16,7 +16,7 @@ namespace TACInstaller
 	{
 		private IContainer components = null;
 		private System.Net.WebClient tacWeb = new System.Net.WebClient();
-		private string tempFolder = System.IO.Path.GetTempPath()+"tac\\";
+		private string tempFolder = System.IO.Path.GetTempPath()+"tac"+Path.DirectorySeparatorChar;
 		private bool downloadComplete = false;
 		private bool cancelDownload = false;
 		
@@ -148,7 +148,7 @@ namespace TACInstaller
 		    		if (cancelDownload) { break; }
 		    		
 		    		Application.DoEvents();
-		    		string destFile = tempFolder+file.Remove(0, 1).Replace("/", "\\");
+		    		string destFile = tempFolder+file.Remove(0, 1).Replace('/', Path.DirectorySeparatorChar);
 		    		
 		    		// Show progress filename download
 		    		lblUpdateStatus.Text = destFile.Replace(tempFolder, "");
@@ -266,8 +266,10 @@ namespace TACInstaller
 					if (File.Exists(targetPath)) File.SetAttributes(targetPath, FileAttributes.Normal);
 					File.Copy(file, targetPath, true);
 					// Copy file security settings (permissions)
-					FileSecurity fSecurity = File.GetAccessControl(file);
-					File.SetAccessControl(targetPath, fSecurity);
+					try {
+						FileSecurity fSecurity = File.GetAccessControl(file);
+						File.SetAccessControl(targetPath, fSecurity);
+					} catch (PlatformNotSupportedException) { }
 				}
 				
 				if (tacData.ProgramType == InstallType.Installer) {
@@ -277,8 +279,10 @@ namespace TACInstaller
 					try {
 						if (File.Exists(sTargetFilePath)) File.SetAttributes(sTargetFilePath, FileAttributes.Normal);
 						File.Copy(Application.ExecutablePath, sTargetFilePath, true);
-						FileSecurity fSecurity = File.GetAccessControl(Application.ExecutablePath);
-						File.SetAccessControl(sTargetFilePath, fSecurity);
+						try {
+							FileSecurity fSecurity = File.GetAccessControl(Application.ExecutablePath);
+							File.SetAccessControl(sTargetFilePath, fSecurity);
+						} catch (PlatformNotSupportedException) { }
 					} catch {
 						tacData.WriteLog("Transfer EXE (failed) - probably running from Updater, so no need to copy over");
 					} 
@@ -334,7 +338,7 @@ namespace TACInstaller
     		// Create the shortcuts selected by the user
     		if (tacData.ProgramType == InstallType.Installer && pnlOptions.Visible) {
     			tacData.WriteLog("(Finishing) Creating Shortcuts");
-    			string targetPath = tacData.TACFolder+"\\TACUpdater.exe";
+    			string targetPath = tacData.TACFolder+Path.DirectorySeparatorChar+"TACUpdater.exe";
     			// Create shortcuts
     			// LNK: C#-com interface for WScript.Shell
 		    	IWshRuntimeLibrary.WshShell shellCreator = new IWshRuntimeLibrary.WshShell();
@@ -342,7 +346,7 @@ namespace TACInstaller
 					// Gets the path of the Desktop folder
 					tacData.WriteLog("(Finishing) Creating Desktop Shortcut");
 					try {
-						string sShortcutLocation = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory)+"\\TAC2.lnk";
+						string sShortcutLocation = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory)+Path.DirectorySeparatorChar+"TAC2.lnk";
 						IWshRuntimeLibrary.IWshShortcut shortcut = (IWshRuntimeLibrary.IWshShortcut)shellCreator.CreateShortcut(sShortcutLocation);
 						shortcut.TargetPath = targetPath;
 						shortcut.WindowStyle = 1;
@@ -358,7 +362,7 @@ namespace TACInstaller
 					tacData.WriteLog("(Finishing) Creating Startmenu Shortcut");
 					// Gets the path of the Start Menu folder
 					try {
-						string sShortcutLocation = Environment.GetFolderPath(Environment.SpecialFolder.StartMenu)+"\\Tribes2\\TAC2.lnk";
+						string sShortcutLocation = Environment.GetFolderPath(Environment.SpecialFolder.StartMenu)+Path.DirectorySeparatorChar+"Tribes2"+Path.DirectorySeparatorChar+"TAC2.lnk";
 						// Make sure shortcut folder exists!
 	    				if (!Directory.Exists(Path.GetDirectoryName(sShortcutLocation))) Directory.CreateDirectory(Path.GetDirectoryName(sShortcutLocation));
 						IWshRuntimeLibrary.IWshShortcut shortcut = (IWshRuntimeLibrary.IWshShortcut)shellCreator.CreateShortcut(sShortcutLocation);
@@ -377,7 +381,7 @@ namespace TACInstaller
 					tacData.WriteLog("(Finishing) Creating Quicklaunch Shortcut");
 					// Gets the path of the Quick Launch folder
 					try {
-						string sShortcutLocation = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)+"\\Microsoft\\Internet Explorer\\Quick Launch\\TAC2.lnk";
+						string sShortcutLocation = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)+Path.DirectorySeparatorChar+"Microsoft"+Path.DirectorySeparatorChar+"Internet Explorer"+Path.DirectorySeparatorChar+"Quick Launch"+Path.DirectorySeparatorChar+"TAC2.lnk";
 						IWshRuntimeLibrary.IWshShortcut shortcut = (IWshRuntimeLibrary.IWshShortcut)shellCreator.CreateShortcut(sShortcutLocation);
 						shortcut.TargetPath = targetPath;
 						shortcut.WindowStyle = 1;

@@ -1,0 +1,2 @@
+// TAC stand-in mod file: game type
+$TAC::Version = "2009-01-10";

@@ -1,0 +1,2 @@
+// TAC stand-in mod file: autoexec
+exec("scripts/TACGame.cs");
