@@ -35,6 +35,7 @@ namespace TACInstaller {
             }
             else if (ServerModDate > LocalModDate) {
                 tacData.WriteLog("Update Found - local: " + LocalModDate + ", online: " + ServerModDate);
+                tacData.Tribes2Folder = tacData.TACFolder + ".." + Path.DirectorySeparatorChar;
 
                 if (MessageBox.Show("TAC has an update!\r\nWould you like to download it now?", "TAC Updater", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
                     tacData.ProgramType = InstallType.Updater;

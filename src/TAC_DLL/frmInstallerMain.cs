@@ -48,10 +48,10 @@ namespace TACInstaller {
         }
         private void btnBrowse_Click(object sender, EventArgs e) {
             if (Directory.Exists(txtTribes2FilePath.Text)) TribesFileBrowser.InitialDirectory = txtTribes2FilePath.Text;
-            else TribesFileBrowser.InitialDirectory = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System));
+            else TribesFileBrowser.InitialDirectory = Path.GetPathRoot(System.Runtime.InteropServices.RuntimeEnvironment.GetRuntimeDirectory());
             if(TribesFileBrowser.ShowDialog(this) == DialogResult.OK) {
                 string temppath = Path.GetDirectoryName(TribesFileBrowser.FileName);
-                if (File.Exists(temppath + @"\tribes2.exe")) txtTribes2FilePath.Text = temppath; 
+                if (File.Exists(temppath + Path.DirectorySeparatorChar + "Tribes2.exe")) txtTribes2FilePath.Text = temppath; 
                 else if (MessageBox.Show(this, "The Tribes 2 executable was not located in the provided path\r\nContinue with the provided path?","Tribes 2 Path", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     txtTribes2FilePath.Text = temppath;
                 tacData.Tribes2Folder = txtTribes2FilePath.Text;
