@@ -13,7 +13,8 @@ using Xunit;
 namespace TACInstaller.Tests {
     public class InstallerTests : IDisposable {
         static readonly char Sep = Path.DirectorySeparatorChar;
-        static readonly string Downloads = Path.Combine(FindStubs(), "downloads");
+        static readonly string Stubs = FindStubs();
+        static readonly string Downloads = Path.Combine(Stubs, "downloads");
         readonly string tribes2 = Path.Combine(Path.GetTempPath(), "tac-test-" + Guid.NewGuid().ToString("N"));
 
         public InstallerTests() {
@@ -133,7 +134,7 @@ namespace TACInstaller.Tests {
 
         [Fact]
         public void ClosingAfterInstallCreatesShortcutsAndStartsTheGame() {
-            File.Copy(Path.Combine(FindStubs(), "Tribes2", "Tribes2.exe"), Path.Combine(tribes2, "Tribes2.exe"));
+            File.Copy(Path.Combine(Stubs, "Tribes2", "Tribes2.exe"), Path.Combine(tribes2, "Tribes2.exe"));
             string desktop = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + Sep + "TAC2.lnk";
             string quickLaunch = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Microsoft", "Internet Explorer", "Quick Launch", "TAC2.lnk");
             var form = RunUpdater();
