@@ -121,6 +121,59 @@ namespace TACInstaller.Tests {
         }
 
         [Fact]
+        public void AFailedDownloadOrInstallSaysSoAndKeepsTheLocalVersion() {
+            string frf = tacData.TACFolder + "TACInstall.frf";
+            string server = Path.Combine(tribes2, "server");
+            Directory.CreateDirectory(server);
+            // no manifest on the server
+            tacData.modFilesBaseURL = new Uri(server).AbsoluteUri;
+            var form = RunUpdater();
+            Assert.StartsWith("Installation Failed!", Find<Label>(form, "lblMessage").Text);
+            Assert.False(File.Exists(frf));
+            form.Dispose();
+
+            // the manifest names files that the server does not have
+            File.Copy(Path.Combine(Downloads, "modFiles", "modFiles.xml"), Path.Combine(server, "modFiles.xml"));
+            form = RunUpdater();
+            Assert.StartsWith("Installation Failed!", Find<Label>(form, "lblMessage").Text);
+            Assert.False(File.Exists(tacData.TACFolder + "scripts" + Sep + "TACGame.cs"));
+            Assert.False(File.Exists(frf));
+            form.Dispose();
+
+            // a file stands where the install needs a folder
+            tacData.modFilesBaseURL = new Uri(Path.Combine(Downloads, "modFiles")).AbsoluteUri;
+            Directory.CreateDirectory(tacData.TACFolder);
+            File.WriteAllText(tacData.TACFolder + "textures", "");
+            form = RunUpdater();
+            Assert.StartsWith("Failed to Install Files", Find<Label>(form, "lblMessage").Text);
+            Assert.False(File.Exists(frf));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void CancelWhileAPackDownloadsStopsTheInstall() {
+            tacData.installIncludes.Add("Sounds");
+            // the user clicks Cancel as the pack's download begins
+            var timer = new System.Windows.Forms.Timer { Interval = 1 };
+            timer.Tick += delegate {
+                frmUpdater updater = Application.OpenForms.OfType<frmUpdater>().LastOrDefault();
+                if (updater == null) return;
+                timer.Stop();
+                Label status = Find<Label>(updater, "lblUpdateStatus");
+                status.TextChanged += delegate {
+                    if (status.Text.Contains("Sound Pack")) Find<Button>(updater, "btnCancel").PerformClick();
+                };
+            };
+            timer.Start();
+            var form = RunUpdater();
+            timer.Dispose();
+
+            Assert.Equal("Installation stopped" + Environment.NewLine + "Reason: Cancelled by user", Find<Label>(form, "lblMessage").Text);
+            Assert.False(File.Exists(tacData.TACFolder + "TACInstall.frf"));
+            form.Dispose();
+        }
+
+        [Fact]
         public void UpdateOnlyFetchesTheFilesNewerThanTheLocalVersion() {
             tacData.ProgramType = InstallType.Updater;
             tacData.LocalVersion = new DateTime(2009, 1, 1);

@@ -19,6 +19,8 @@ namespace TACInstaller
 		private string tempFolder = System.IO.Path.GetTempPath()+"tac"+Path.DirectorySeparatorChar;
 		private bool downloadComplete = false;
 		private bool cancelDownload = false;
+		private bool downloadFailed = false;
+		private bool fileDownloading = false;
 		
 		public frmUpdater()
 		{
@@ -127,6 +129,7 @@ namespace TACInstaller
 				}
 			} catch(Exception ex) {
 				tacData.WriteLog("Error: (Downloading) Getting File List - " + ex.Message);
+				return result;
 			}
 	    	pbLoading.Visible = false;
 			pnlDownload.Visible = true;
@@ -145,7 +148,7 @@ namespace TACInstaller
 		    	// downloading files
 		    	Stopwatch stopWatch = new Stopwatch();
 		    	foreach(string file in fileList) {
-		    		if (cancelDownload) { break; }
+		    		if (cancelDownload || downloadFailed) { break; }
 		    		
 		    		Application.DoEvents();
 		    		string destFile = tempFolder+file.Remove(0, 1).Replace('/', Path.DirectorySeparatorChar);
@@ -159,11 +162,12 @@ namespace TACInstaller
 		    		
 		    		// Actually download file, give up when it takes longer than 5 minutes
 		    		tacData.WriteLog("(Downloading) - " + file);
+		    		fileDownloading = true;
 		    		tacWeb.DownloadFileAsync(new Uri(tacData.modFilesBaseURL + file), destFile);
 		    		
 		    		stopWatch.Reset();
 		    		stopWatch.Start();
-		    		while(tacWeb.IsBusy) {
+		    		while(tacWeb.IsBusy || fileDownloading) {
 		    			Application.DoEvents();
 		    			if (stopWatch.ElapsedMilliseconds > 300000) {
 		    				tacData.WriteLog("Error: (Downloading) - Timed Out");
@@ -183,13 +187,15 @@ namespace TACInstaller
 		    	if (!cancelDownload) {
 		    		// Also download extra files as selected by user
 			    	foreach(string optFile in tacData.installIncludes) {
+			    		if (cancelDownload || downloadFailed) { break; }
 			    		switch(optFile) {
 			    			case "FinalMapPack":
 			    				lblUpdateStatus.Text = "(Downloading) - Dynamix Final Map Pack"; lblUpdateStatus.Update();
 			    				tacData.WriteLog("(Downloading) - Dynamix Final Map Pack");
+			    				fileDownloading = true;
 			    				tacWeb.DownloadFileAsync(new Uri(tacData.optionalFilesBaseURL + "/DynamixFinalPack.vl2"), tempFolder+"DynamixFinalPack.vl2");
 			    				stopWatch.Reset(); stopWatch.Start();
-			    				while(tacWeb.IsBusy) {
+			    				while(tacWeb.IsBusy || fileDownloading) {
 					    			Application.DoEvents();
 					    			if (stopWatch.ElapsedMilliseconds > 600000) {
 					    				tacData.WriteLog("Error: (Downloading: DynamixFinalPack) - Timed Out");
@@ -201,9 +207,10 @@ namespace TACInstaller
 			    			case "Skins":
 			    				lblUpdateStatus.Text = "(Downloading) - Skin Pack";	lblUpdateStatus.Update();
 			    				tacData.WriteLog("(Downloading) - Skin Pack");
+			    				fileDownloading = true;
 			    				tacWeb.DownloadFileAsync(new Uri(tacData.optionalFilesBaseURL + "/TAC2_Skins.vl2"), tempFolder+"TAC2_Skins.vl2");
 			    				stopWatch.Reset(); stopWatch.Start();
-			    				while(tacWeb.IsBusy) {
+			    				while(tacWeb.IsBusy || fileDownloading) {
 					    			Application.DoEvents();
 					    			if (stopWatch.ElapsedMilliseconds > 600000) {
 					    				tacData.WriteLog("Error: (Downloading: Skin Pack) - Timed Out");
@@ -216,9 +223,11 @@ namespace TACInstaller
 			    				lblUpdateStatus.Text = "(Downloading) - Sound Pack"; lblUpdateStatus.Update();
 			    				tacData.WriteLog("(Downloading) - Sound Pack");
 			    				foreach(string soundpack in tacData.SoundpackFilenames) {
+			    					if (cancelDownload || downloadFailed) { break; }
+			    					fileDownloading = true;
 			    					tacWeb.DownloadFileAsync(new Uri(tacData.optionalFilesBaseURL + "/" + soundpack), tempFolder + soundpack);
 			    					stopWatch.Reset(); stopWatch.Start();
-			    					while(tacWeb.IsBusy) {
+			    					while(tacWeb.IsBusy || fileDownloading) {
 						    			Application.DoEvents();
 						    			if (stopWatch.ElapsedMilliseconds > 600000) {
 						    				tacData.WriteLog("Error: (Downloading: Sound pack) - Timed Out: " + soundpack);
@@ -231,7 +240,7 @@ namespace TACInstaller
 			    		}
 			    	}
 			    	// Done!
-			    	result = true;
+			    	result = !cancelDownload && !downloadFailed;
 		    	}
 
 		    } catch(Exception ex) {
@@ -301,7 +310,7 @@ namespace TACInstaller
 			// Update Version Info
 			tacData.WriteLog("Installing: Updating Local Version Info");
 			try {
-				tacData.UpdateLocalVersion(tacData.OnlineVersion);
+				if (bInstalled) tacData.UpdateLocalVersion(tacData.OnlineVersion);
 			} catch(Exception ex) {
 				tacData.WriteLog("Error: (Installing) Local Version Info - " + ex.Message);
 			}
@@ -397,6 +406,7 @@ namespace TACInstaller
 	    
 	    void btnCancel_Click(object sender, EventArgs e)
 		{
+			cancelDownload = true;
 			CancelAsyncDownload();
 			tacData.WriteLog("Installation Cancelled by User");
 			InstallComplete(false, "Installation Cancelled by User");
@@ -447,9 +457,13 @@ namespace TACInstaller
 		void tacWeb_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
 		{
 			Application.DoEvents();
+			fileDownloading = false;
 			if (e.Cancelled) {
 				tacData.WriteLog("Download Cancelled");
 				cancelDownload = true;
+			} else if (e.Error != null) {
+				tacData.WriteLog("Error: Download Failed - " + e.Error.Message);
+				downloadFailed = true;
 			}
 		}
 		
