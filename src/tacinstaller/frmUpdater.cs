@@ -167,7 +167,7 @@ namespace TACInstaller
 		    		
 		    		stopWatch.Reset();
 		    		stopWatch.Start();
-		    		while(tacWeb.IsBusy || fileDownloading) {
+		    		while(fileDownloading) {
 		    			Application.DoEvents();
 		    			if (stopWatch.ElapsedMilliseconds > 300000) {
 		    				tacData.WriteLog("Error: (Downloading) - Timed Out");
@@ -195,7 +195,7 @@ namespace TACInstaller
 			    				fileDownloading = true;
 			    				tacWeb.DownloadFileAsync(new Uri(tacData.optionalFilesBaseURL + "/DynamixFinalPack.vl2"), tempFolder+"DynamixFinalPack.vl2");
 			    				stopWatch.Reset(); stopWatch.Start();
-			    				while(tacWeb.IsBusy || fileDownloading) {
+			    				while(fileDownloading) {
 					    			Application.DoEvents();
 					    			if (stopWatch.ElapsedMilliseconds > 600000) {
 					    				tacData.WriteLog("Error: (Downloading: DynamixFinalPack) - Timed Out");
@@ -210,7 +210,7 @@ namespace TACInstaller
 			    				fileDownloading = true;
 			    				tacWeb.DownloadFileAsync(new Uri(tacData.optionalFilesBaseURL + "/TAC2_Skins.vl2"), tempFolder+"TAC2_Skins.vl2");
 			    				stopWatch.Reset(); stopWatch.Start();
-			    				while(tacWeb.IsBusy || fileDownloading) {
+			    				while(fileDownloading) {
 					    			Application.DoEvents();
 					    			if (stopWatch.ElapsedMilliseconds > 600000) {
 					    				tacData.WriteLog("Error: (Downloading: Skin Pack) - Timed Out");
@@ -227,7 +227,7 @@ namespace TACInstaller
 			    					fileDownloading = true;
 			    					tacWeb.DownloadFileAsync(new Uri(tacData.optionalFilesBaseURL + "/" + soundpack), tempFolder + soundpack);
 			    					stopWatch.Reset(); stopWatch.Start();
-			    					while(tacWeb.IsBusy || fileDownloading) {
+			    					while(fileDownloading) {
 						    			Application.DoEvents();
 						    			if (stopWatch.ElapsedMilliseconds > 600000) {
 						    				tacData.WriteLog("Error: (Downloading: Sound pack) - Timed Out: " + soundpack);
