@@ -58,13 +58,11 @@ namespace TACInstaller
 	    	tacWeb.DownloadFileCompleted += new AsyncCompletedEventHandler(tacWeb_DownloadFileCompleted);
 	    	
 	    	tacData.WriteLog("Updater: Loading XML");
-			var onlineVersion = tacData.OnlineVersion;
 			tacData.WriteLog("Updater: Loading XML - Completed");
 	    
 			tacData.WriteLog("Updater: Start Downloads");
 			if (tacData.ProgramType == InstallType.Updater) {
 				// Start downloading the files to be updated TACInstallDir
-				DateTime XVersion = tacData.LocalVersion;
 	    		
 		    	tacData.WriteLog("Starting update from - " + tacData.LocalVersion.ToString("MM/dd/yyyy hh:mm:ss tt"));
 		    		
